@@ -9,6 +9,7 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using View = SolidWorks.Interop.sldworks.View;
 
 namespace BatchConvertPDFv2
 {
