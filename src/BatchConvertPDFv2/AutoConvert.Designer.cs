@@ -471,7 +471,7 @@ namespace BatchConvertPDFv2
             this.dgvFileList.Name = "dgvFileList";
             this.dgvFileList.ReadOnly = true;
             this.dgvFileList.RowHeadersVisible = false;
-            this.dgvFileList.RowTemplate.Height = 15;
+            this.dgvFileList.RowTemplate.Height = 18;
             this.dgvFileList.RowTemplate.ReadOnly = true;
             this.dgvFileList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvFileList.Size = new System.Drawing.Size(623, 184);

@@ -21,6 +21,7 @@ namespace BatchConvertPDFv2
         private static string _commonFolder = string.Empty;
         private StringOperate _strOper = new StringOperate();
         private SldWorks _swApp = null;
+        private static readonly string _sep = Path.DirectorySeparatorChar.ToString();
         #endregion
 
         #region 构造函数
@@ -77,9 +78,9 @@ namespace BatchConvertPDFv2
                     List<string> oldPathList = new List<string>();
                     foreach (DataGridViewRow dgvr in dgvFileList.Rows)
                     {
-                        // Keeps only the folder part, without the trailing backslash, e.g.
+                        // Keeps only the folder part, without the trailing separator, e.g.
                         // "D:\a\b\p.sldprt" gives "D:\a\b".
-                        oldPathList.Add(dgvr.Cells[0].Value.ToString().Remove(dgvr.Cells[0].Value.ToString().LastIndexOf("\\")));
+                        oldPathList.Add(dgvr.Cells[0].Value.ToString().Remove(dgvr.Cells[0].Value.ToString().LastIndexOf(Path.DirectorySeparatorChar)));
                     }
                     _commonFolder = _strOper.GetMaxSubstring(oldPathList);
                 }
@@ -485,9 +486,9 @@ namespace BatchConvertPDFv2
             }
             else
             {
-                // Keeps the leading backslash, e.g. "\p.sldprt". The doubled separators this
-                // produces are collapsed later with Replace(@"\\", @"\").
-                string file = fullName.Remove(0, fullName.LastIndexOf("\\"));
+                // Keeps the leading separator, e.g. "\p.sldprt". The doubled separators this
+                // produces are collapsed later with Replace(_sep + _sep, _sep).
+                string file = fullName.Remove(0, fullName.LastIndexOf(Path.DirectorySeparatorChar));
                 // IndexOf returns -1 when there is no full-width colon, so Remove(0, 0) leaves the
                 // path unchanged.
                 string _tempSavePath = _savePath.Remove(0, _savePath.IndexOf("：") + 1);
@@ -506,24 +507,24 @@ namespace BatchConvertPDFv2
                         {
                             if (_commonFolder.Length > 0)
                             {
-                                _new_savepath = _savePath + _makepath.Replace(_commonFolder, "").Replace(@"\\", @"\");
+                                _new_savepath = _savePath + _makepath.Replace(_commonFolder, "").Replace(_sep + _sep, _sep);
                             }
                             else
                             {
-                                _new_savepath = (_savePath + _makepath.Remove(0, 2)).Replace(@"\\", @"\");
+                                _new_savepath = (_savePath + _makepath.Remove(0, 2)).Replace(_sep + _sep, _sep);
                             }
                         }
                         else
                         {
                             // ".." segments are flattened, so the relative part always ends up
                             // inside _savePath.
-                            _new_savepath = (_savePath + _makepath).Replace(@"\\", @"\").Replace(@"\..", @"\").Replace(@"..\", @"\");
+                            _new_savepath = (_savePath + _makepath).Replace(_sep + _sep, _sep).Replace(_sep + "..", _sep).Replace(".." + _sep, _sep);
                         }
                         if (!Directory.Exists(_new_savepath))
                         {
                             Directory.CreateDirectory(_new_savepath);
                         }
-                        string _nam_sav = (_new_savepath + file).Replace(@"\\", @"\");
+                        string _nam_sav = (_new_savepath + file).Replace(_sep + _sep, _sep);
                         if (checkedItem[2])
                         {
                             _outputFile = _strOper.BulidSavePath(_nam_sav) + item;
@@ -547,18 +548,18 @@ namespace BatchConvertPDFv2
                 }
 
             }
-            // The output folder with a trailing backslash, shown in the grid's OutPath column.
-            report.OutPath = (_outputFile.Remove(_outputFile.LastIndexOf("\\")) + "\\").Replace(@"\\", @"\");
+            // The output folder with a trailing separator, shown in the grid's OutPath column.
+            report.OutPath = (_outputFile.Remove(_outputFile.LastIndexOf(Path.DirectorySeparatorChar)) + _sep).Replace(_sep + _sep, _sep);
             //导出PDF需要配置PDFData
             if (item.Equals("-3D.PDF"))
             {
                 // For 3D PDF the SaveAs result is not checked, and success is always reported.
-                modelDoc2.Extension.SaveAs(_outputFile.Replace(@"\\", @"\"), (int)swSaveAsVersion_e.swSaveAsCurrentVersion, (int)swSaveAsOptions_e.swSaveAsOptions_Silent, exportPdfData, ref _eError, ref _eWarning);
+                modelDoc2.Extension.SaveAs(_outputFile.Replace(_sep + _sep, _sep), (int)swSaveAsVersion_e.swSaveAsCurrentVersion, (int)swSaveAsOptions_e.swSaveAsOptions_Silent, exportPdfData, ref _eError, ref _eWarning);
                 return true;
             }
             else
             {
-                return modelDoc2.Extension.SaveAs(_outputFile.Replace(@"\\", @"\"), (int)swSaveAsVersion_e.swSaveAsCurrentVersion, (int)swSaveAsOptions_e.swSaveAsOptions_Silent, exportPdfData, ref _eError, ref _eWarning);
+                return modelDoc2.Extension.SaveAs(_outputFile.Replace(_sep + _sep, _sep), (int)swSaveAsVersion_e.swSaveAsCurrentVersion, (int)swSaveAsOptions_e.swSaveAsOptions_Silent, exportPdfData, ref _eError, ref _eWarning);
             }
         }
         /// <summary>
@@ -841,9 +842,9 @@ namespace BatchConvertPDFv2
                 _savePath = fbd2.SelectedPath;
                 linkLblSelNewPath.Text = "保存路径：" + _savePath;
                 chkSubFolder.Visible = true;
-                // The trailing backslash is added after the label text is set, and the save-path
+                // The trailing separator is added after the label text is set, and the save-path
                 // concatenation in SaveAsType relies on it.
-                _savePath += "\\";//作为目标路径，方便处理
+                _savePath += _sep;//作为目标路径，方便处理
             }
         }
 
