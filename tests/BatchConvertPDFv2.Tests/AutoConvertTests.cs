@@ -132,7 +132,7 @@ namespace BatchConvertPDFv2.Tests
                 _window.Check("chkSlddrw", "chkSldprt", "chkSldasm", "chkPDF", "chkDXF", "chkSTEP");
                 string _summary = _window.Convert();
                 Assert.Contains("一共转换文件数目：3\r转换成功格式数目：6\r转换失败格式数目：0\r不支持的转换数目：3", _summary);
-                Assert.Equal(new[] { null, "DXF,PDF", "STEP", _folder + _sep }, RowOf(_window, Path.Combine(_folder, "A.SLDDRW")).Skip(0).Select((c, i) => i == 0 ? null : c));
+                Assert.Equal(new[] { "DXF,PDF", "STEP", _folder + _sep }, RowOf(_window, Path.Combine(_folder, "A.SLDDRW")).Skip(1));
                 Assert.Equal(new[] { "STEP,PDF", "DXF" }, RowOf(_window, Path.Combine(_folder, "b.sldprt")).Skip(1).Take(2));
                 Assert.Equal(Path.Combine(_folder, "sub") + _sep, RowOf(_window, Path.Combine(_folder, "sub", "c.sldasm"))[3]);
                 foreach (string _name in new[] { "A.DXF", "A.PDF", "b.STEP", "b.PDF", "sub/c.STEP", "sub/c.PDF" })
