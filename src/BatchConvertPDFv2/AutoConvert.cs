@@ -41,19 +41,19 @@ namespace BatchConvertPDFv2
         {
             if (dgvFileList.Rows.Count == 0)
             {
-                MessageBox.Show("请选择要转换的文件！", "提示");
+                ShowMessage("请选择要转换的文件！", "提示");
                 return;
             }
             List<string> _waitFormat = GetWaitFormat();
             if (_waitFormat.Count == 0)
             {
-                MessageBox.Show("请确定待转换文件的格式！", "提示");
+                ShowMessage("请确定待转换文件的格式！", "提示");
                 return;
             }
             List<string> _transFormat = GetTransFormat();
             if (_transFormat.Count == 0)
             {
-                MessageBox.Show("请选择转换后的文件格式！", "提示");
+                ShowMessage("请选择转换后的文件格式！", "提示");
                 return;
             }
             try
@@ -62,12 +62,15 @@ namespace BatchConvertPDFv2
                 if (_swApp == null) return;
                 bool[] _checkedItem = CheckedItemList();
                 //清空之前的结果
-                for (int i = 0; i < dgvFileList.Rows.Count; i++)
+                this.Invoke(new MethodInvoker(delegate ()
                 {
-                    dgvFileList.Rows[i].Cells[1].Value = string.Empty;
-                    dgvFileList.Rows[i].Cells[2].Value = string.Empty;
-                    dgvFileList.Rows[i].Cells[3].Value = string.Empty;
-                }
+                    for (int i = 0; i < dgvFileList.Rows.Count; i++)
+                    {
+                        dgvFileList.Rows[i].Cells[1].Value = string.Empty;
+                        dgvFileList.Rows[i].Cells[2].Value = string.Empty;
+                        dgvFileList.Rows[i].Cells[3].Value = string.Empty;
+                    }
+                }));
                 #region 将子目录选项关联到共同前缀
                 // Index 5 is chkSubFolder.Visible, which becomes true only after a save path is
                 // chosen. So the common folder is recomputed only when a save path exists and the
@@ -213,7 +216,7 @@ namespace BatchConvertPDFv2
                                 {
                                     _fail++;
                                     _report.Fail = _report.Fail + _item.TrimStart(new char[] { '.' }) + ",";
-                                    MessageBox.Show(_ex.Message, "错误");
+                                    ShowMessage(_ex.Message, "错误");
                                 }
                             }
                         }
@@ -228,7 +231,7 @@ namespace BatchConvertPDFv2
                                 SetTextMesssage((100 * _counter) / _total);
                                 #endregion
                             }
-                            MessageBox.Show(_openFilePath + "\r" + "文件打开失败", "错误");
+                            ShowMessage(_openFilePath + "\r" + "文件打开失败", "错误");
                             continue;
                         }
                         finally
@@ -264,10 +267,10 @@ namespace BatchConvertPDFv2
                     }
                 }
                 //输出结果
-                OutPutReport(_reportList);
+                this.Invoke(new MethodInvoker(delegate () { OutPutReport(_reportList); }));
 
                 // Skipped rows are not included in the file count.
-                MessageBox.Show("一共转换文件数目：" + (dgvFileList.Rows.Count - _noChoose) + "\r" +
+                ShowMessage("一共转换文件数目：" + (dgvFileList.Rows.Count - _noChoose) + "\r" +
                     "转换成功格式数目：" + _success + "\r" +
                     "转换失败格式数目：" + _fail + "\r" +
                     "不支持的转换数目：" + _unsupport + "\r" +
@@ -279,11 +282,11 @@ namespace BatchConvertPDFv2
                 // is gone.
                 if (_ex.Message.Contains("RPC 服务器不可用"))
                 {
-                    MessageBox.Show("插件已断开与SolidWorks的连接，请重新启动插件", "严重错误");
+                    ShowMessage("插件已断开与SolidWorks的连接，请重新启动插件", "严重错误");
                 }
                 else
                 {
-                    MessageBox.Show(_ex.Message, "错误");
+                    ShowMessage(_ex.Message, "错误");
                 }
                 return;
             }
@@ -582,6 +585,15 @@ namespace BatchConvertPDFv2
             {
                 prgTrans.Value = Convert.ToInt32(ipos);
             }
+        }
+        /// <summary>
+        /// Shows SaveAsMethod's message boxes on the UI thread, as SetTextMesssage does for the
+        /// progress bar and SaveAsMethod for the grid's cells. Under Mono, a box drawn or a cell
+        /// invalidated on the worker thread while the window draws corrupts its state.
+        /// </summary>
+        private void ShowMessage(string text, string caption, MessageBoxButtons buttons = MessageBoxButtons.OK, MessageBoxIcon icon = MessageBoxIcon.None)
+        {
+            this.Invoke(new MethodInvoker(() => MessageBox.Show(text, caption, buttons, icon)));
         }
         /// <summary>
         /// EndInvoke completes the BeginInvoke call and rethrows any exception that escaped

@@ -39,6 +39,9 @@ namespace BatchConvertPDFv2.Tests
             typeof(ConnectSW).GetField("_iSwApp", Any).SetValue(null, null);
             typeof(AutoConvert).GetField("_savePath", Any).SetValue(null, string.Empty);
             Settings.Reload();
+            // Under Mono, touching a control from the conversion's worker thread corrupts its state
+            // now and then; this makes every such touch fail at once.
+            Control.CheckForIllegalCrossThreadCalls = true;
             _watcher = new Thread(Watch) { IsBackground = true };
             _watcher.Start();
             Form = new AutoConvert();
@@ -124,10 +127,18 @@ namespace BatchConvertPDFv2.Tests
         {
             while (!_stop)
             {
-                foreach (Form _box in Application.OpenForms.Cast<Form>().ToArray().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible && _seen.Add(f)))
+                try
                 {
-                    lock (Messages) Messages.Add(_box.Text + ": " + _box.GetType().GetField("msgbox_text", Any).GetValue(_box));
-                    _box.Invoke((MethodInvoker)(() => _box.DialogResult = Answer));
+                    foreach (Form _box in Application.OpenForms.Cast<Form>().ToArray().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible))
+                    {
+                        if (_seen.Add(_box)) lock (Messages) Messages.Add(_box.Text + ": " + _box.GetType().GetField("msgbox_text", Any).GetValue(_box));
+                        _box.Invoke((MethodInvoker)(() => _box.DialogResult = Answer));
+                    }
+                }
+                catch (InvalidOperationException)
+                {
+                    // OpenForms may change while it is read, or a box close while it is answered;
+                    // a box still shown is answered again at the next turn.
                 }
                 Thread.Sleep(20);
             }
