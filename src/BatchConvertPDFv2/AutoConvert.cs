@@ -822,8 +822,8 @@ namespace BatchConvertPDFv2
                     if (files.Count() > 0)
                     {
                         // Opens the first PDF found under the application folder with the system's
-                        // default handler.
-                        using (Process pdf = Process.Start(files[0])) { }
+                        // default handler; on Unix that is xdg-open, which Mono does not hand a document to.
+                        using (Process pdf = Environment.OSVersion.Platform == PlatformID.Unix ? Process.Start("xdg-open", "\"" + files[0] + "\"") : Process.Start(files[0])) { }
                     }
                 }
             }

@@ -1,6 +1,8 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -119,6 +121,33 @@ namespace BatchConvertPDFv2.Tests
                 _window.Call("btnClearFile_Click", null, EventArgs.Empty);
                 Assert.Empty(_window.Paths);
                 Assert.Equal(2, _window.Messages.Count(m => m == "提示: 确定清空全部列表？"));
+            }
+        }
+
+        [Fact]
+        public void HelpHandsTheProgramsPdfToXdgOpen()
+        {
+            // An xdg-open first on PATH that writes down the argument it gets.
+            string _folder = Files.NewFolder();
+            string _script = Path.Combine(_folder, "xdg-open");
+            File.WriteAllText(_script, "#!/bin/sh\nprintf '%s' \"$1\" > \"$0.arg\"\n");
+            Process.Start("chmod", "+x \"" + _script + "\"").WaitForExit();
+            string _path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", _folder + Path.PathSeparator + _path);
+            try
+            {
+                using (Window _window = new Window())
+                {
+                    _window.Call("btnHelp_Click", null, EventArgs.Empty);
+                    DateTime _until = DateTime.Now.AddSeconds(10);
+                    while ((!File.Exists(_script + ".arg") || new FileInfo(_script + ".arg").Length == 0) && DateTime.Now < _until) Thread.Sleep(20);
+                    Assert.Equal(Path.Combine(AppDomain.CurrentDomain.SetupInformation.ApplicationBase, "Help.pdf"), File.ReadAllText(_script + ".arg"));
+                    Assert.Empty(_window.Messages);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", _path);
             }
         }
 
