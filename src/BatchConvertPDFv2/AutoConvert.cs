@@ -62,8 +62,12 @@ namespace BatchConvertPDFv2
                 if (_swApp == null) return;
                 bool[] _checkedItem = CheckedItemList();
                 //清空之前的结果
+                // The rows are taken on the window's thread as they stand now: the list may change
+                // while the files are converted, and each report goes back to its own row.
+                DataGridViewRow[] _rows = null;
                 this.Invoke(new MethodInvoker(delegate ()
                 {
+                    _rows = dgvFileList.Rows.Cast<DataGridViewRow>().ToArray();
                     for (int i = 0; i < dgvFileList.Rows.Count; i++)
                     {
                         dgvFileList.Rows[i].Cells[1].Value = string.Empty;
@@ -79,7 +83,7 @@ namespace BatchConvertPDFv2
                 if (_checkedItem[5] && _checkedItem[6])
                 {
                     List<string> oldPathList = new List<string>();
-                    foreach (DataGridViewRow dgvr in dgvFileList.Rows)
+                    foreach (DataGridViewRow dgvr in _rows)
                     {
                         // Keeps only the folder part, without the trailing separator, e.g.
                         // "D:\a\b\p.sldprt" gives "D:\a\b".
@@ -99,22 +103,21 @@ namespace BatchConvertPDFv2
                 // Every row advances _counter by exactly _transFormat.Count, whether converted,
                 // failed to open or skipped, so the bar ends at 100. Example: 3 files × 2 formats
                 // gives 6 steps, and after 3 steps the bar shows 50.
-                int _total = dgvFileList.Rows.Count * _transFormat.Count;
-                for (int i = 0; i < dgvFileList.Rows.Count; i++)
+                int _total = _rows.Length * _transFormat.Count;
+                for (int i = 0; i < _rows.Length; i++)
                 {
-                    _openFilePath = dgvFileList.Rows[i].Cells[0].Value.ToString();
+                    _openFilePath = _rows[i].Cells[0].Value.ToString();
                     Report _report = new Report();
                     // Rows whose extension is not among the checked source formats are skipped,
                     // but they still get an empty Report. report_list must stay index-aligned with
-                    // the grid rows for OutPutReport.
+                    // _rows for OutPutReport.
                     if (_strOper.CheckFormat(_strOper.SubFormat(_openFilePath), _waitFormat))//校验待转换的格式
                     {
                         try
                         {
-                            _swApp.OpenDoc(_openFilePath, _strOper.Type(_strOper.SubFormat(_openFilePath)));
-                            // Takes the just-opened document from ActiveDoc rather than from
-                            // OpenDoc's return value.
-                            ModelDoc2 _modelDoc2 = (ModelDoc2)_swApp.ActiveDoc;
+                            // Takes the just-opened document from OpenDoc's return value, which is
+                            // null when the open fails, whatever document is active.
+                            ModelDoc2 _modelDoc2 = (ModelDoc2)_swApp.OpenDoc(_openFilePath, _strOper.Type(_strOper.SubFormat(_openFilePath)));
                             _modelDoc2.ViewZoomtofit2();//根据窗口调整图纸视图
                             foreach (string _item in _transFormat)
                             {
@@ -141,14 +144,14 @@ namespace BatchConvertPDFv2
                                         {
                                             if (_item.Equals(".DXF") || _item.Equals(".DWG"))
                                             {
-                                                // This is an application-wide preference. It is put
-                                                // back to 0 after the file is closed, below.
-                                                _swApp.SetUserPreferenceIntegerValue((int)swUserPreferenceIntegerValue_e.swAppendInstanceNumber, 1);
+                                                // DXF/DWG output at 1:1 scale. This is an application-wide
+                                                // preference. It is put back to 0 after the file is closed, below.
+                                                _swApp.SetUserPreferenceIntegerValue((int)swUserPreferenceIntegerValue_e.swDxfOutputNoScale, 1);
                                                 DrawingDoc _draw = (DrawingDoc)_modelDoc2;
                                                 Sheet _sheet = _draw.GetCurrentSheet();
                                                 if (_sheet == null) continue;
                                                 object[] _views = _sheet.GetViews();
-                                                if (_views == null) continue;
+                                                if (_views == null) _views = new object[0];
                                                 // The sheet scale is copied from the first named
                                                 // view found. The second loop then makes named views
                                                 // follow the sheet.
@@ -216,6 +219,10 @@ namespace BatchConvertPDFv2
                                 {
                                     _fail++;
                                     _report.Fail = _report.Fail + _item.TrimStart(new char[] { '.' }) + ",";
+                                    _counter++;
+                                    #region 事件报告
+                                    SetTextMesssage((100 * _counter) / _total);
+                                    #endregion
                                     ShowMessage(_ex.Message, "错误");
                                 }
                             }
@@ -249,11 +256,11 @@ namespace BatchConvertPDFv2
                             }
                             _reportList.Add(_report);
                         }
-                        // Restores the append-instance preference possibly set by the 1:1 export
+                        // Restores the 1:1 output preference possibly set by the 1:1 export
                         // above.
-                        if (_swApp.GetUserPreferenceIntegerValue((int)swUserPreferenceIntegerValue_e.swAppendInstanceNumber) == 1)
+                        if (_swApp.GetUserPreferenceIntegerValue((int)swUserPreferenceIntegerValue_e.swDxfOutputNoScale) == 1)
                         {
-                            _swApp.SetUserPreferenceIntegerValue((int)swUserPreferenceIntegerValue_e.swAppendInstanceNumber, 0);
+                            _swApp.SetUserPreferenceIntegerValue((int)swUserPreferenceIntegerValue_e.swDxfOutputNoScale, 0);
                         }
                     }
                     else
@@ -267,10 +274,10 @@ namespace BatchConvertPDFv2
                     }
                 }
                 //输出结果
-                this.Invoke(new MethodInvoker(delegate () { OutPutReport(_reportList); }));
+                this.Invoke(new MethodInvoker(delegate () { OutPutReport(_reportList, _rows); }));
 
                 // Skipped rows are not included in the file count.
-                ShowMessage("一共转换文件数目：" + (dgvFileList.Rows.Count - _noChoose) + "\r" +
+                ShowMessage("一共转换文件数目：" + (_rows.Length - _noChoose) + "\r" +
                     "转换成功格式数目：" + _success + "\r" +
                     "转换失败格式数目：" + _fail + "\r" +
                     "不支持的转换数目：" + _unsupport + "\r" +
@@ -420,15 +427,16 @@ namespace BatchConvertPDFv2
         /// 输出报表
         /// </summary>
         /// <param name="report_list"></param>
-        private void OutPutReport(List<Report> report_list)
+        /// <param name="rows">the rows converted, one per entry of report_list, in the same order</param>
+        private void OutPutReport(List<Report> report_list, DataGridViewRow[] rows)
         {
-            // Relies on report_list having one entry per grid row, in row order. Rows must not
-            // change while a conversion runs.
-            for (int i = 0; i < dgvFileList.Rows.Count; i++)
+            // Each report goes to the row it was made for, even if rows were added, deleted or
+            // sorted meanwhile; a row added meanwhile stays blank.
+            for (int i = 0; i < rows.Length; i++)
             {
-                dgvFileList.Rows[i].Cells[1].Value = report_list[i].Success;
-                dgvFileList.Rows[i].Cells[2].Value = report_list[i].Fail;
-                dgvFileList.Rows[i].Cells[3].Value = report_list[i].OutPath;
+                rows[i].Cells[1].Value = report_list[i].Success;
+                rows[i].Cells[2].Value = report_list[i].Fail;
+                rows[i].Cells[3].Value = report_list[i].OutPath;
             }
         }
         /// <summary>
@@ -702,8 +710,8 @@ namespace BatchConvertPDFv2
             try
             {
                 _swApp = ConnectSW.iSwApp;
-                //版本SW2018以后支持PNG格式
-                if (int.Parse(_swApp.RevisionNumber().Substring(0, 2)) <= 18)
+                //版本SW2018（版本号26）以后支持PNG格式
+                if (int.Parse(_swApp.RevisionNumber().Substring(0, 2)) < 26)
                 {
                     chkPNG.Checked = false;
                     chkPNG.Enabled = false;

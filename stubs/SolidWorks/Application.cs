@@ -62,7 +62,7 @@ namespace SldWorks.StandIn
             Document _doc = Find(Name);
             if (_doc == null)
             {
-                _doc = Type == 3 ? new Drawing(Name) : new Document(Name, Type);
+                _doc = Type == 3 ? new Drawing(Name, this) : new Document(Name, Type, this);
                 _documents.Add(_doc);
             }
             _active = _doc;

@@ -1,6 +1,7 @@
 // Stand-in for SolidWorks, which is a CAD host and is not rebuilt here: an open part, assembly or
 // drawing, whose SaveAs writes a plain text record of what it holds instead of the real export.
 using SolidWorks.Interop.sldworks;
+using SolidWorks.Interop.swconst;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -13,12 +14,14 @@ namespace SldWorks.StandIn
         private static readonly string[] _exportFormats = { ".pdf", ".png", ".jpg", ".dwg", ".dxf", ".stl", ".igs", ".step", ".u3d" };
         private readonly string _path;
         private readonly int _type;
+        private readonly Application _app;
         private readonly Dictionary<int, bool> _toggles = new Dictionary<int, bool>();
 
-        public Document(string path, int type)
+        public Document(string path, int type, Application app)
         {
             _path = path;
             _type = type;
+            _app = app;
             Visible = true;
         }
 
@@ -79,6 +82,7 @@ namespace SldWorks.StandIn
             _record.AppendLine("source: " + _path);
             _record.AppendLine("target: " + Name);
             _record.AppendLine("3D: " + (ExportData is ExportPdfData && ((ExportPdfData)ExportData).ExportAs3D));
+            _record.AppendLine("DXF/DWG at 1:1: " + (_app.GetUserPreferenceIntegerValue((int)swUserPreferenceIntegerValue_e.swDxfOutputNoScale) == 1));
             foreach (KeyValuePair<int, bool> _toggle in _toggles)
             {
                 _record.AppendLine("toggle " + _toggle.Key + ": " + _toggle.Value);

@@ -15,7 +15,7 @@ namespace SldWorks.StandIn
         private readonly List<DrawingView> _views = new List<DrawingView>();
         private double[] _scale = { 1, 1 };
 
-        public Drawing(string path) : base(path, 3)
+        public Drawing(string path, Application app) : base(path, 3, app)
         {
             _sheetView = new DrawingView(this, null, 1, 1, 1);
             DrawingView _named = new DrawingView(this, null, 7, 1, 2);

@@ -40,11 +40,11 @@ namespace BatchConvertPDFv2.Tests
         }
 
         [Fact]
-        public void PngIsUncheckedAndDisabledUpToRevision18()
+        public void PngIsUncheckedAndDisabledBeforeRevision26()
         {
             Window.Settings["Setting_chkPNG"] = 1;
             Window.Settings.Save();
-            using (Window _window = new Window("18.0.0"))
+            using (Window _window = new Window("25.0.0"))
             {
                 Assert.False(_window.Get<CheckBox>("chkPNG").Checked);
                 Assert.False(_window.Get<CheckBox>("chkPNG").Enabled);
@@ -227,6 +227,7 @@ namespace BatchConvertPDFv2.Tests
                 _window.Check("chkDXF");
                 _window.Convert();
                 string _dxf = File.ReadAllText(Path.Combine(_folder, "A.DXF"));
+                Assert.Contains("DXF/DWG at 1:1: True", _dxf);
                 Assert.Contains("sheet scale: 1:2", _dxf);
                 Assert.Contains("view 7: scale 1:2, UseSheetScale 1", _dxf);
                 Assert.Contains("view 4: scale 1:2, UseSheetScale 0, UseParentScale True", _dxf);
@@ -253,15 +254,27 @@ namespace BatchConvertPDFv2.Tests
         public void AFileThatCannotBeOpenedFailsForEveryFormat()
         {
             string _folder = Files.Project();
-            using (Window _window = new Window())
+            // Another document is active in SolidWorks when the open fails.
+            using (Window _window = new Window(open: Path.Combine(_folder, "A.SLDDRW")))
             {
-                _window.Add(Path.Combine(_folder, "b.sldprt"));
+                _window.Add(Path.Combine(_folder, "b.sldprt"), Path.Combine(_folder, "sub", "c.sldasm"));
                 File.Delete(Path.Combine(_folder, "b.sldprt"));
-                _window.Check("chkSldprt", "chkPDF", "chkSTEP");
+                _window.Check("chkSldprt", "chkSldasm", "chkPDF", "chkSTEP");
+                // The failed row is deleted before the conversion goes on to the next file.
+                DataGridViewRow _failed = _window.Grid.Rows[0];
+                _window.Meanwhile = () =>
+                {
+                    if (_failed.DataGridView == null) return;
+                    _window.Grid.ClearSelection();
+                    _failed.Selected = true;
+                    _window.Call("btnDelFile_Click", null, EventArgs.Empty);
+                };
                 string _summary = _window.Convert();
-                Assert.Equal(new[] { null, "STEP,PDF" }, _window.Row(0).Skip(1).Take(2));
+                Assert.Equal(new object[] { null, "STEP,PDF" }, new[] { _failed.Cells[1].Value, _failed.Cells[2].Value });
+                Assert.False(File.Exists(Path.Combine(_folder, "b.PDF")));
                 Assert.Contains("错误: " + Path.Combine(_folder, "b.sldprt") + "\r文件打开失败", _window.Messages);
-                Assert.Contains("转换失败格式数目：2", _summary);
+                Assert.Equal(new[] { Path.Combine(_folder, "sub", "c.sldasm"), "STEP,PDF", null, Path.Combine(_folder, "sub") + _sep }, _window.Row(0));
+                Assert.Contains("一共转换文件数目：2\r转换成功格式数目：2\r转换失败格式数目：2", _summary);
             }
         }
 

@@ -16,7 +16,8 @@ namespace BatchConvertPDFv2.Tests
     /// <summary>
     /// The program's window, shown as Program shows it, with its private parts reached by name.
     /// Message boxes are answered from another thread (Answer, OK by default) and their captions
-    /// and texts kept in Messages.
+    /// and texts kept in Messages; Meanwhile, if set, runs on the window's thread while each box
+    /// is shown, as a user's step between two of the conversion's.
     /// </summary>
     internal sealed class Window : IDisposable
     {
@@ -24,6 +25,7 @@ namespace BatchConvertPDFv2.Tests
         internal readonly AutoConvert Form;
         internal readonly List<string> Messages = new List<string>();
         internal DialogResult Answer = DialogResult.OK;
+        internal MethodInvoker Meanwhile;
         private readonly HashSet<Form> _seen = new HashSet<Form>();
         private readonly Thread _watcher;
         private volatile bool _stop;
@@ -131,7 +133,11 @@ namespace BatchConvertPDFv2.Tests
                 {
                     foreach (Form _box in Application.OpenForms.Cast<Form>().ToArray().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible))
                     {
-                        if (_seen.Add(_box)) lock (Messages) Messages.Add(_box.Text + ": " + _box.GetType().GetField("msgbox_text", Any).GetValue(_box));
+                        if (_seen.Add(_box))
+                        {
+                            lock (Messages) Messages.Add(_box.Text + ": " + _box.GetType().GetField("msgbox_text", Any).GetValue(_box));
+                            if (Meanwhile != null) _box.Invoke(Meanwhile);
+                        }
                         _box.Invoke((MethodInvoker)(() => _box.DialogResult = Answer));
                     }
                 }

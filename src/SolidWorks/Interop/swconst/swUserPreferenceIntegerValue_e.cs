@@ -10,7 +10,6 @@ namespace SolidWorks.Interop.swconst
     [TypeIdentifier("4687f359-55d0-4cd3-b6cf-2eb42c11f989", "SolidWorks.Interop.swconst.swUserPreferenceIntegerValue_e")]
     public enum swUserPreferenceIntegerValue_e
     {
-        // Not in the public type library, so this value is a placeholder.
-        swAppendInstanceNumber = -1
+        swDxfOutputNoScale = 136
     }
 }
