@@ -208,23 +208,19 @@ namespace BatchConvertPDFv2
                                         _unsupport++;
                                         _report.Fail = _report.Fail + _item.TrimStart(new char[] { '.' }) + ",";
                                     }
-                                    _counter++;
-                                    #region 事件报告
-                                    // Integer percentage in the range 0 to 100, as
-                                    // ProgressBar.Value needs.
-                                    SetTextMesssage((100 * _counter) / _total);
-                                    #endregion
                                 }
                                 catch (Exception _ex)
                                 {
                                     _fail++;
                                     _report.Fail = _report.Fail + _item.TrimStart(new char[] { '.' }) + ",";
-                                    _counter++;
-                                    #region 事件报告
-                                    SetTextMesssage((100 * _counter) / _total);
-                                    #endregion
                                     ShowMessage(_ex.Message, "错误");
                                 }
+                                _counter++;
+                                #region 事件报告
+                                // Integer percentage in the range 0 to 100, as
+                                // ProgressBar.Value needs.
+                                SetTextMesssage((100 * _counter) / _total);
+                                #endregion
                             }
                         }
                         catch (Exception)
