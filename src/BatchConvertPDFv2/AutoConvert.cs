@@ -128,7 +128,7 @@ namespace BatchConvertPDFv2
                                         #region 高级选项
                                         if (_checkedItem[0])//尺寸线颜色加深
                                         {
-                                            if (((IModelDoc2)_modelDoc2).GetType() == (int)swDocumentTypes_e.swDocDRAWING)
+                                            if (_modelDoc2.GetType() == (int)swDocumentTypes_e.swDocDRAWING)
                                             {
                                                 DrawingDoc _drawingDoc = (DrawingDoc)_swApp.ActiveDoc;
                                                 SetAnnotation(_modelDoc2, _drawingDoc);
@@ -140,7 +140,7 @@ namespace BatchConvertPDFv2
                                         }
                                         // The 1:1 rescale applies only to drawings, and only when
                                         // the current target is DXF or DWG.
-                                        if (_checkedItem[3] && ((IModelDoc2)_modelDoc2).GetType() == (int)swDocumentTypes_e.swDocDRAWING)//图纸1:1导出
+                                        if (_checkedItem[3] && _modelDoc2.GetType() == (int)swDocumentTypes_e.swDocDRAWING)//图纸1:1导出
                                         {
                                             if (_item.Equals(".DXF") || _item.Equals(".DWG"))
                                             {
@@ -587,7 +587,7 @@ namespace BatchConvertPDFv2
             }
             else
             {
-                prgTrans.Value = Convert.ToInt32(ipos);
+                prgTrans.Value = ipos;
             }
         }
         /// <summary>
@@ -639,15 +639,13 @@ namespace BatchConvertPDFv2
             {
                 // The loop walks every view returned by GetFirstView and GetNextView, including
                 // the first one.
-                View view = (View)drawingDoc.GetFirstView();
-                View pNextView = view;
+                View pNextView = (View)drawingDoc.GetFirstView();
                 while (pNextView != null)
                 {
                     Annotation pAnnotation = pNextView.GetFirstAnnotation3();
                     while (pAnnotation != null)
                     {
-                        IAnnotation iAnnotation = (IAnnotation)pAnnotation;
-                        if (iAnnotation.GetType() == (int)swAnnotationType_e.swDisplayDimension)
+                        if (pAnnotation.GetType() == (int)swAnnotationType_e.swDisplayDimension)
                         {
                             pAnnotation.Layer = _layName;
                         }
