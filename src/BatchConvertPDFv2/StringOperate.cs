@@ -1,3 +1,4 @@
+using SolidWorks.Interop.swconst;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -21,15 +22,15 @@ namespace BatchConvertPDFv2
         {
             if (format.Equals(".slddrw"))
             {
-                return 3;
+                return (int)swDocumentTypes_e.swDocDRAWING;
             }
             else if (format.Equals(".sldasm"))
             {
-                return 2;
+                return (int)swDocumentTypes_e.swDocASSEMBLY;
             }
             else if (format.Equals(".sldprt"))
             {
-                return 1;
+                return (int)swDocumentTypes_e.swDocPART;
             }
             else
             {
