@@ -159,8 +159,8 @@ namespace BatchConvertPDFv2
                                                 {
                                                     if (_view.Type == (int)swDrawingViewTypes_e.swDrawingNamedView)//命名视图
                                                     {
-                                                        double[] _scalRatio = _view.ScaleRatio;
-                                                        _sheet.SetScale(_scalRatio[0], _scalRatio[1], true, false);
+                                                        double[] _scaleRatio = _view.ScaleRatio;
+                                                        _sheet.SetScale(_scaleRatio[0], _scaleRatio[1], true, false);
                                                         break;
                                                     }
                                                 }
@@ -219,7 +219,7 @@ namespace BatchConvertPDFv2
                                 #region 事件报告
                                 // Integer percentage in the range 0 to 100, as
                                 // ProgressBar.Value needs.
-                                SetTextMesssage((100 * _counter) / _total);
+                                SetProgress((100 * _counter) / _total);
                                 #endregion
                             }
                         }
@@ -231,7 +231,7 @@ namespace BatchConvertPDFv2
                                 _report.Fail = _report.Fail + _item.TrimStart(new char[] { '.' }) + ",";
                                 _counter++;
                                 #region 事件报告
-                                SetTextMesssage((100 * _counter) / _total);
+                                SetProgress((100 * _counter) / _total);
                                 #endregion
                             }
                             ShowMessage(_openFilePath + "\r" + "文件打开失败", "错误");
@@ -265,7 +265,7 @@ namespace BatchConvertPDFv2
                         _reportList.Add(_report);
                         _counter += _transFormat.Count;
                         #region 事件报告
-                        SetTextMesssage((100 * _counter) / _total);
+                        SetProgress((100 * _counter) / _total);
                         #endregion
                     }
                 }
@@ -484,11 +484,11 @@ namespace BatchConvertPDFv2
                 // applied to it.
                 if (checkedItem[2])
                 {
-                    _outputFile = _strOper.BulidSavePath(fullName) + item;
+                    _outputFile = _strOper.BuildSavePath(fullName) + item;
                 }
                 else
                 {
-                    _outputFile = _strOper.GetNewPathForDupes(_strOper.BulidSavePath(fullName) + item);
+                    _outputFile = _strOper.GetNewPathForDupes(_strOper.BuildSavePath(fullName) + item);
                 }
             }
             else
@@ -534,11 +534,11 @@ namespace BatchConvertPDFv2
                         string _nam_sav = (_new_savepath + file).Replace(_sep + _sep, _sep);
                         if (checkedItem[2])
                         {
-                            _outputFile = _strOper.BulidSavePath(_nam_sav) + item;
+                            _outputFile = _strOper.BuildSavePath(_nam_sav) + item;
                         }
                         else
                         {
-                            _outputFile = _strOper.GetNewPathForDupes(_strOper.BulidSavePath(_nam_sav) + item);
+                            _outputFile = _strOper.GetNewPathForDupes(_strOper.BuildSavePath(_nam_sav) + item);
                         }
                     }
                 }
@@ -546,11 +546,11 @@ namespace BatchConvertPDFv2
                 {
                     if (checkedItem[2])
                     {
-                        _outputFile = _strOper.BulidSavePath(_tempSavePath + file) + item;
+                        _outputFile = _strOper.BuildSavePath(_tempSavePath + file) + item;
                     }
                     else
                     {
-                        _outputFile = _strOper.GetNewPathForDupes(_strOper.BulidSavePath(_tempSavePath + file) + item);
+                        _outputFile = _strOper.GetNewPathForDupes(_strOper.BuildSavePath(_tempSavePath + file) + item);
                     }
                 }
 
@@ -578,11 +578,11 @@ namespace BatchConvertPDFv2
         /// Marshals progress updates to the UI thread, because SaveAsMethod runs on a worker
         /// thread.
         /// </summary>
-        private void SetTextMesssage(int ipos)
+        private void SetProgress(int ipos)
         {
             if (this.InvokeRequired)
             {
-                SetPos setpos = new SetPos(SetTextMesssage);
+                SetPos setpos = new SetPos(SetProgress);
                 this.Invoke(setpos, new object[] { ipos });
             }
             else
@@ -591,7 +591,7 @@ namespace BatchConvertPDFv2
             }
         }
         /// <summary>
-        /// Shows SaveAsMethod's message boxes on the UI thread, as SetTextMesssage does for the
+        /// Shows SaveAsMethod's message boxes on the UI thread, as SetProgress does for the
         /// progress bar and SaveAsMethod for the grid's cells. Under Mono, a box drawn or a cell
         /// invalidated on the worker thread while the window draws corrupts its state.
         /// </summary>

@@ -38,9 +38,9 @@ namespace BatchConvertPDFv2
             }
         }
 
-        internal bool CheckFormat(string waitFormat, List<string> transFormat)
+        internal bool CheckFormat(string format, List<string> waitFormat)
         {
-            if (transFormat.Contains(waitFormat))
+            if (waitFormat.Contains(format))
             {
                 return true;
             }
@@ -85,7 +85,7 @@ namespace BatchConvertPDFv2
         /// Strips only the final extension, so "C:\a.b\x.sldprt" gives "C:\a.b\x"; a name without a
         /// dot throws.
         /// </summary>
-        internal string BulidSavePath(string fullName)
+        internal string BuildSavePath(string fullName)
         {
             return fullName.Substring(0, fullName.LastIndexOf("."));
         }
@@ -119,22 +119,23 @@ namespace BatchConvertPDFv2
             return result;
         }
 
-        internal string MakeRelativePath(string savePath, string fullName)
+        internal string MakeRelativePath(string fullName, string savePath)
         {
-            if (string.IsNullOrEmpty(savePath))
-            {
-                throw new ArgumentNullException("savePath");
-            }
             if (string.IsNullOrEmpty(fullName))
             {
                 throw new ArgumentNullException("fullName");
             }
+            if (string.IsNullOrEmpty(savePath))
+            {
+                throw new ArgumentNullException("savePath");
+            }
 
-            // Both paths must be absolute or the Uri constructor throws; the result is savePath
-            // relative to fullName, with escapes undone and slashes turned to backslashes.
-            Uri savePathUri = new Uri(savePath);
+            // Both paths must be absolute or the Uri constructor throws; the result is fullName
+            // relative to savePath, with escapes undone and slashes turned to the directory
+            // separator.
             Uri fullNameUri = new Uri(fullName);
-            return Uri.UnescapeDataString(fullNameUri.MakeRelativeUri(savePathUri).ToString()).Replace('/', System.IO.Path.DirectorySeparatorChar);
+            Uri savePathUri = new Uri(savePath);
+            return Uri.UnescapeDataString(savePathUri.MakeRelativeUri(fullNameUri).ToString()).Replace('/', System.IO.Path.DirectorySeparatorChar);
         }
 
 

@@ -38,9 +38,9 @@ namespace BatchConvertPDFv2.Tests
         }
 
         [Fact]
-        public void BulidSavePathStripsOnlyTheFinalExtension()
+        public void BuildSavePathStripsOnlyTheFinalExtension()
         {
-            Assert.Equal("/a.b/x.y", _strOper.BulidSavePath("/a.b/x.y.sldprt"));
+            Assert.Equal("/a.b/x.y", _strOper.BuildSavePath("/a.b/x.y.sldprt"));
         }
 
         [Fact]
