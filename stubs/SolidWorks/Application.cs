@@ -1,6 +1,7 @@
 // Stand-in for SolidWorks, which is a CAD host and is not rebuilt here: the application object
 // that ConnectSW's CreateObject("SldWorks.Application") finds in the program's folder.
 using SolidWorks.Interop.sldworks;
+using SolidWorks.Interop.swconst;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -35,9 +36,9 @@ namespace SldWorks.StandIn
         {
             switch (Path.GetExtension(path).ToLower())
             {
-                case ".sldprt": return 1;
-                case ".sldasm": return 2;
-                case ".slddrw": return 3;
+                case ".sldprt": return (int)swDocumentTypes_e.swDocPART;
+                case ".sldasm": return (int)swDocumentTypes_e.swDocASSEMBLY;
+                case ".slddrw": return (int)swDocumentTypes_e.swDocDRAWING;
                 default: return 0;
             }
         }
@@ -62,7 +63,7 @@ namespace SldWorks.StandIn
             Document _doc = Find(Name);
             if (_doc == null)
             {
-                _doc = Type == 3 ? new Drawing(Name, this) : new Document(Name, Type, this);
+                _doc = Type == (int)swDocumentTypes_e.swDocDRAWING ? new Drawing(Name, this) : new Document(Name, Type, this);
                 _documents.Add(_doc);
             }
             _active = _doc;

@@ -2,6 +2,7 @@
 // at 1:1 holding a named view (1:2) with a dimension and a note, a projected view (1:2) and a
 // detail view (2:1).
 using SolidWorks.Interop.sldworks;
+using SolidWorks.Interop.swconst;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -15,15 +16,15 @@ namespace SldWorks.StandIn
         private readonly List<DrawingView> _views = new List<DrawingView>();
         private double[] _scale = { 1, 1 };
 
-        public Drawing(string path, Application app) : base(path, 3, app)
+        public Drawing(string path, Application app) : base(path, (int)swDocumentTypes_e.swDocDRAWING, app)
         {
-            _sheetView = new DrawingView(this, null, 1, 1, 1);
-            DrawingView _named = new DrawingView(this, null, 7, 1, 2);
-            _named.Add(new Note(4));
+            _sheetView = new DrawingView(this, null, (int)swDrawingViewTypes_e.swDrawingSheet, 1, 1);
+            DrawingView _named = new DrawingView(this, null, (int)swDrawingViewTypes_e.swDrawingNamedView, 1, 2);
+            _named.Add(new Note((int)swAnnotationType_e.swDisplayDimension));
             _named.Add(new Note(6));
             _views.Add(_named);
-            _views.Add(new DrawingView(this, _named, 4, 1, 2));
-            _views.Add(new DrawingView(this, _named, 3, 2, 1));
+            _views.Add(new DrawingView(this, _named, (int)swDrawingViewTypes_e.swDrawingProjectedView, 1, 2));
+            _views.Add(new DrawingView(this, _named, (int)swDrawingViewTypes_e.swDrawingDetailView, 2, 1));
         }
 
         internal double[] Scale
